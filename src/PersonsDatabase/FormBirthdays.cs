@@ -97,6 +97,8 @@ namespace PersonsDatabase
                 countPerDay++;
 
             }
+            // the entry with id 0 ends the data for the view, hiding entries of an earlier query
+            persons[count].id = 0;
             // print read records to the view
             birthdaysMonthView.setBirthdaypersonsData(persons);
 
@@ -107,8 +109,8 @@ namespace PersonsDatabase
 
         private void birthdaysMonthView_Load(object sender, EventArgs e)
         {
-            this.Text = PersonsDatabase.translator.GetTranslation(this.Text);
-            birthdaysMonthView.Translator = PersonsDatabase.translator;
+            this.Text = Program.translator.GetTranslation(this.Text);
+            birthdaysMonthView.Translator = Program.translator;
             // query the current month after load the form
             QueryByBirthdateRange(birthdaysMonthView.StartDate, birthdaysMonthView.EndDate);
         }
