@@ -657,6 +657,7 @@ namespace PersonsDatabase
         {
             translator.SetLanguage(language_id);
             SetLabels();
+            SetAgeAndAstrologicalSign();
         }
 
         private void SetLabels()
@@ -683,7 +684,7 @@ namespace PersonsDatabase
             lblBurialPlace.Text = translator.GetTranslation("Buried place") + ":";
             cbxFamiliar.Text = translator.GetTranslation("Familiar");
             _SaveButtonText = translator.GetTranslation("Save");
-            btnSave.Text = _SaveButtonText;
+            SetFormIsDirtyState(_formIsDirty);
             btnNew.Text = translator.GetTranslation("New");
             btnClose.Text = translator.GetTranslation("Close");
         }
