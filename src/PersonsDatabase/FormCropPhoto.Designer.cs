@@ -88,7 +88,7 @@ namespace PersonsDatabase
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.Name = "FormCropPhoto";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Crop photo";
             ((System.ComponentModel.ISupportInitialize)(this.nudZoom)).EndInit();
             this.ResumeLayout(false);

@@ -34,7 +34,8 @@ namespace PersonsDatabase
             this.Name = "FormPersons";
             this.ShowInTaskbar = false;
             this.Text = "Persons";
-            this.Activated += new System.EventHandler(this.FormPersons_Activated);
+            this.Load += new System.EventHandler(this.ReadPersons);
+            this.Activated += new System.EventHandler(this.ReadPersons);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormPersons_FormClosed);
             this.ResumeLayout(false);
         }

@@ -21,10 +21,10 @@ namespace PersonsDatabase
         }
 
         /// <summary>
-        /// The list is read again on every activation, so a person saved or deleted meanwhile
-        /// shows at once.
+        /// The list is read on load and again on every activation, so a person saved or deleted
+        /// meanwhile shows at once.
         /// </summary>
-        private void FormPersons_Activated(object sender, EventArgs e)
+        private void ReadPersons(object sender, EventArgs e)
         {
             lbxPersons.BeginUpdate();
             lbxPersons.Items.Clear();
