@@ -724,7 +724,7 @@ namespace PersonsDatabase
         /// </summary>
         private void pbxPhoto_DragDrop(object sender, DragEventArgs e)
         {
-            System.Array objData = e.Data.GetData("FileName") as System.Array;
+            System.Array objData = e.Data.GetData(DataFormats.FileDrop) as System.Array;
             string[] strData = objData as string[];
             if (strData == null || strData.Length == 0)
                 return;

@@ -73,8 +73,11 @@ namespace PersonsDatabase.Tests
             UI.Find<TextBox>(form, "tbxLastName").Text = "Berg";
             UI.Find<Button>(form, "btnSave").PerformClick();
             PictureBox photo = UI.Find<PictureBox>(form, "pbxPhoto");
+            // As Mono's X11 drag and drop delivers a file: the array under FileDrop, one string under "FileName".
+            DataObject drop = new DataObject(DataFormats.FileDrop, new[] { file });
+            drop.SetData("FileName", file);
             for (int i = 0; i < 2; i++)
-                UI.Modal(() => UI.Raise(photo, "OnDragDrop", new DragEventArgs(new DataObject("FileName", new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)),
+                UI.Modal(() => UI.Raise(photo, "OnDragDrop", new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)),
                     DialogResult.OK, dialog => UI.Find<Button>(dialog, "btnOK").PerformClick());
             TextBox counter = UI.Find<TextBox>(form, "tbxCountOfPhotos");
             Assert.Equal("2/2", counter.Text);
