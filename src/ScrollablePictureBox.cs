@@ -5,7 +5,7 @@ using System.Windows.Forms;
 public class ScrollablePictureBox : UserControl
 {
     private Image image = null;
-    private int zoom = 0;
+    private int zoom = 100;
 
     public Image Image
     {
@@ -18,6 +18,7 @@ public class ScrollablePictureBox : UserControl
                 // set.
                 AutoScrollMinSize = new Size(image.Width, image.Height);
             }
+            Invalidate();
 
         }
         get { return image; }

@@ -67,6 +67,12 @@ namespace EvdaRio
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                foreach (IDisposable gdiObject in new IDisposable[] { _pen, _font, _brush, _Header1Brush, _Header1Font, activeDayboxBrush, inactiveDayboxBrush,
+                    dayTextBackgroundBrush, dayTextBackgroundBrushFamiliar, dateNumberFont, dateNumberBrush, dayHeaderFormat })
+                    gdiObject.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -298,19 +304,19 @@ namespace EvdaRio
 
                 // Persons whose date doesn't match the current box are left for later boxes. If
                 // one is out of order, it and everyone after it is never placed.
-                while ((persons[personIndex].id != 0) && (persons[personIndex].birthdate.Month == dayBoxes[i].date.Month) && (persons[personIndex].birthdate.Day == dayBoxes[i].date.Day))
+                while ((personIndex < persons.Length) && (persons[personIndex].id != 0) && (persons[personIndex].birthdate.Month == dayBoxes[i].date.Month) && (persons[personIndex].birthdate.Day == dayBoxes[i].date.Day))
                 {
                     dayBoxes[i].personIndexes[personsPerDayIndex] = personIndex;
                     // The age is the one reached in the grid's year, not today's. For example,
                     // someone born in 1990 shown in a 2024 grid gets 34.
                     persons[personIndex].age = dayBoxes[i].date.Year - persons[personIndex].birthdate.Year;
                     personIndex++;
+                    personsPerDayIndex++;
                     // This stops reading past the maximum capacity of 42 * 50 = 2100 entries.
                     if (personIndex > (getMaxPersons() - 1))
                     {
                         break;
                     }
-                    personsPerDayIndex++;
                     // This caps a day at MAX_PERSONS_PER_DAY, the size of personIndexes. Extra
                     // persons for that date are left unread, so they also stop the scan for later
                     // days.
@@ -368,6 +374,8 @@ namespace EvdaRio
             {
                 e.Graphics.DrawString(_activeDate.ToString("MMMM", _dateTimeFormat) + " " + _activeDate.Year.ToString(), _Header1Font, _Header1Brush, this.Size.Width / 2, 11, stringFormat);
             }
+            myBrush.Dispose();
+            stringFormat.Dispose();
         }
 
         private void DrawHeader2(PaintEventArgs e)
@@ -391,6 +399,7 @@ namespace EvdaRio
                 }
                 e.Graphics.DrawString(weekDays[i], _font, _brush, (i * dayBoxWidth) + (dayBoxWidth / 2), 30, textFormat);
             }
+            textFormat.Dispose();
         }
 
         /// <summary>
@@ -467,7 +476,8 @@ namespace EvdaRio
             //Check if today
             if (dayBoxes[currentDayBox].date == System.DateTime.Now.Date)
             {
-                g.DrawRectangle(new Pen(Color.Red, 1), dayBoxes[currentDayBox].rect.X + 1, dayBoxes[currentDayBox].rect.Y + 1, dayBoxes[currentDayBox].rect.Width - 2, dayBoxes[currentDayBox].rect.Height - 2);
+                using (Pen todayPen = new Pen(Color.Red, 1))
+                    g.DrawRectangle(todayPen, dayBoxes[currentDayBox].rect.X + 1, dayBoxes[currentDayBox].rect.Y + 1, dayBoxes[currentDayBox].rect.Width - 2, dayBoxes[currentDayBox].rect.Height - 2);
             }
 
             Rectangle persoRect = new Rectangle();
@@ -573,6 +583,7 @@ namespace EvdaRio
                 // its id.
                 persons[dayBoxes[currentDayBox].personIndexes[i]].rect = persoRect;
             }
+            stringFormatPerso.Dispose();
         }
 
         /// <summary>
@@ -621,6 +632,7 @@ namespace EvdaRio
                     Graphics g = this.CreateGraphics();
                     dayBoxes[i].firstVisibleperson--;
                     DrawDay(i, g);
+                    g.Dispose();
                     return (0);
                 }
                 if (dayBoxes[i].scrollbarDownRect.Contains(p))
@@ -630,6 +642,7 @@ namespace EvdaRio
                         Graphics g = this.CreateGraphics();
                         dayBoxes[i].firstVisibleperson++;
                         DrawDay(i, g);
+                        g.Dispose();
                     }
                     return (0);
                 }

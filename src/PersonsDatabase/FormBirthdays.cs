@@ -63,48 +63,54 @@ namespace PersonsDatabase
                 cmd.Parameters.AddWithValue("@enddateMonthDay2", end_date_month_day);
             }
             OleDbDataReader reader = cmd.ExecuteReader();
-            int count = 0;
-            int maxPersons = MonthView.getMaxPersons();
-            int maxPersonsPerDay = MonthView.getMaxPersonsPerDay();
-            int countPerDay = 0;
-            DateTime oldBirthdate = DateTime.MinValue;
-            while (reader.Read())
+            try
             {
-                DateTime newBirthdate = reader.GetDateTime(3);
-                // Rows arrive sorted by month and day, so a change in either value starts a new
-                // day and resets the per-day counter.
-                if ((newBirthdate.Month != oldBirthdate.Month) ||
-                    (reader.GetDateTime(3).Day != oldBirthdate.Day))
+                int count = 0;
+                int maxPersons = MonthView.getMaxPersons();
+                int maxPersonsPerDay = MonthView.getMaxPersonsPerDay();
+                int countPerDay = 0;
+                DateTime oldBirthdate = DateTime.MinValue;
+                while (reader.Read())
                 {
-                    // reset counter of birthdays in current day
-                    countPerDay = 0;
-                    oldBirthdate = reader.GetDateTime(3);
-                }
+                    DateTime newBirthdate = reader.GetDateTime(3);
+                    // Rows arrive sorted by month and day, so a change in either value starts a new
+                    // day and resets the per-day counter.
+                    if ((newBirthdate.Month != oldBirthdate.Month) ||
+                        (reader.GetDateTime(3).Day != oldBirthdate.Day))
+                    {
+                        // reset counter of birthdays in current day
+                        countPerDay = 0;
+                        oldBirthdate = reader.GetDateTime(3);
+                    }
 
-                // Once a day holds maxPersonsPerDay names, later rows for that day are counted but
-                // skipped, which keeps the array within the view's per-day limit.
-                if (countPerDay < maxPersonsPerDay)
-                {
-                    // if the day buffer is not full read next record to buffer
-                    persons[count].id = reader.GetInt32(0);
-                    persons[count].name = reader.GetString(1) + " " + reader.GetString(2);
-                    persons[count].birthdate = reader.GetDateTime(3);
-                    persons[count].familiar = reader.GetBoolean(4);
-                    ++count;
-                }
-                // This increments even for skipped rows, so it counts all birthdays on the day and
-                // not only the stored ones.
-                countPerDay++;
+                    // Once a day holds maxPersonsPerDay names, later rows for that day are counted but
+                    // skipped, which keeps the array within the view's per-day limit. The last entry
+                    // of the array is kept for the id 0 terminator.
+                    if ((countPerDay < maxPersonsPerDay) && (count < maxPersons - 1))
+                    {
+                        // if the day buffer is not full read next record to buffer
+                        persons[count].id = reader.GetInt32(0);
+                        persons[count].name = reader.GetString(1) + " " + reader.GetString(2);
+                        persons[count].birthdate = reader.GetDateTime(3);
+                        persons[count].familiar = reader.GetBoolean(4);
+                        ++count;
+                    }
+                    // This increments even for skipped rows, so it counts all birthdays on the day and
+                    // not only the stored ones.
+                    countPerDay++;
 
+                }
+                // the entry with id 0 ends the data for the view, hiding entries of an earlier query
+                persons[count].id = 0;
+                // print read records to the view
+                birthdaysMonthView.setBirthdaypersonsData(persons);
             }
-            // the entry with id 0 ends the data for the view, hiding entries of an earlier query
-            persons[count].id = 0;
-            // print read records to the view
-            birthdaysMonthView.setBirthdaypersonsData(persons);
-
-            // close objects
-            reader.Dispose();
-            cmd.Dispose();
+            finally
+            {
+                // close objects
+                reader.Dispose();
+                cmd.Dispose();
+            }
         }
 
         private void birthdaysMonthView_Load(object sender, EventArgs e)

@@ -205,8 +205,7 @@ namespace PersonsDatabase
         }
 
         /// <summary>
-        /// Returns false only when validation fails; a failed database save is reported but still
-        /// returns true and clears the dirty flag.
+        /// Returns false when validation or the database save fails; then the dirty flag stays set.
         /// </summary>
         private bool SavePerson()
         {
@@ -216,6 +215,10 @@ namespace PersonsDatabase
                 MessageBox.Show(this, errorText);
                 return false;
             }
+            // A date box that still has the focus has not been validated yet; its Validating
+            // handler reports and clears an invalid date.
+            if (!ValidateChildren())
+                return false;
             
             Cursor.Current = Cursors.WaitCursor;
             _person.FirstName = tbxFirstName.Text;
@@ -233,7 +236,11 @@ namespace PersonsDatabase
             _person.Familiar = cbxFamiliar.Checked;
 
             if (!_person.Save())
+            {
                 MessageBox.Show(this, "Saving failed!");
+                Cursor.Current = Cursors.Default;
+                return false;
+            }
             
             // Hides the death section again when all its fields were left empty.
             if (string.IsNullOrEmpty(tbxDeathDate.Text) && string.IsNullOrEmpty(tbxDeathPlace.Text) && string.IsNullOrEmpty(tbxBuriedPlace.Text))
@@ -720,7 +727,8 @@ namespace PersonsDatabase
         }
 
         /// <summary>
-        /// Only the first dropped file is used; drags that carry no file names are ignored.
+        /// Only the first dropped file is used; drags that carry no file names are ignored, and a
+        /// file that is no image is reported.
         /// </summary>
         private void pbxPhoto_DragDrop(object sender, DragEventArgs e)
         {
@@ -729,9 +737,18 @@ namespace PersonsDatabase
             if (strData == null || strData.Length == 0)
                 return;
 
-            Image img = Image.FromFile(strData[0]);
-            if (img != null)
-                CropPhoto(img);
+            try
+            {
+                using (Image img = Image.FromFile(strData[0]))
+                {
+                    if (img != null)
+                        CropPhoto(img);
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Error: Could not read file from disk. Original error: " + ex.Message);
+            }
         }
 
         private void pbxPhoto_Click(object sender, EventArgs e)

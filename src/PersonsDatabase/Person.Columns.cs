@@ -107,6 +107,7 @@ namespace PersonsDatabase
             _deathPlace = string.Empty;
             _buriedPlace = string.Empty;
             _description = string.Empty;
+            _familiar = false;
             _defaultPhotoId = 0;
             _countOfPhotos = 0;
             _currentPhotoId = 0;
@@ -183,26 +184,32 @@ namespace PersonsDatabase
             OleDbCommand cmd = new OleDbCommand(qr, db.getConnection());
             cmd.Parameters.AddWithValue("@PersonId", personId);
             OleDbDataReader reader = cmd.ExecuteReader();
-            if (reader.Read())
+            try
             {
-                _firstName = ReadColumnStringValue(reader, 0);
-                _lastName = ReadColumnStringValue(reader, 1);
-                _alias = ReadColumnStringValue(reader, 2);
-                _birthDate = ReadColumnDateTimeValue(reader, 3);
-                _birthPlace = ReadColumnStringValue(reader, 4);
-                _occupation = ReadColumnStringValue(reader, 5);
-                _deathDate = ReadColumnDateTimeValue(reader, 6);
-                _deathPlace = ReadColumnStringValue(reader, 7);
-                _buriedPlace = ReadColumnStringValue(reader, 8);
-                _description = ReadColumnStringValue(reader, 9);
-                // Familiar is read without a null check, so a null value in that column throws
-                // here.
-                _familiar = reader.GetBoolean(10);
-                _defaultPhotoId = ReadColumnIntValue(reader, 11);
-                _personId = personId;
-                ret = true;
+                if (reader.Read())
+                {
+                    _firstName = ReadColumnStringValue(reader, 0);
+                    _lastName = ReadColumnStringValue(reader, 1);
+                    _alias = ReadColumnStringValue(reader, 2);
+                    _birthDate = ReadColumnDateTimeValue(reader, 3);
+                    _birthPlace = ReadColumnStringValue(reader, 4);
+                    _occupation = ReadColumnStringValue(reader, 5);
+                    _deathDate = ReadColumnDateTimeValue(reader, 6);
+                    _deathPlace = ReadColumnStringValue(reader, 7);
+                    _buriedPlace = ReadColumnStringValue(reader, 8);
+                    _description = ReadColumnStringValue(reader, 9);
+                    // Familiar is read without a null check, so a null value in that column throws
+                    // here.
+                    _familiar = reader.GetBoolean(10);
+                    _defaultPhotoId = ReadColumnIntValue(reader, 11);
+                    _personId = personId;
+                    ret = true;
+                }
             }
-            reader.Dispose();
+            finally
+            {
+                reader.Dispose();
+            }
             // A failed lookup leaves the earlier person id, so the photo count is reloaded for
             // whichever person is still current.
             if (_personId != null)

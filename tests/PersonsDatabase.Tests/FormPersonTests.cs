@@ -83,6 +83,14 @@ namespace PersonsDatabase.Tests
             message = UI.Modal(() => form.ValidateChildren(), DialogResult.OK);
             Assert.Contains("Date of birth is invalid!", message);
             Assert.Equal(string.Empty, Text(form, "tbxBirthDate"));
+
+            // Ctrl+S while the invalid date still has the focus, so it was not validated yet.
+            Type(form, "tbxLastName", "Berg");
+            UI.Find<TextBox>(form, "tbxBirthDate").Focus();
+            Type(form, "tbxBirthDate", "31.31.abc");
+            message = UI.Modal(() => UI.Raise(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.S)), DialogResult.OK);
+            Assert.Contains("Date of birth is invalid!", message);
+            Assert.False(new Person().QueryById(1));
             form.Dispose();
         }
 

@@ -59,6 +59,17 @@ namespace PersonsDatabase.Tests
             crop.Show();
             UI.Find<Button>(crop, "btnOK").PerformClick();
             Assert.Equal(new Size(400, 300), crop.Img.Size);
+
+            // An image shown without a zoom set is drawn at its natural size.
+            ScrollablePictureBox box = new ScrollablePictureBox { Size = new Size(50, 50) };
+            Bitmap red = new Bitmap(20, 20);
+            using (Graphics g = Graphics.FromImage(red))
+                g.Clear(Color.Red);
+            box.Image = red;
+            Bitmap shown = new Bitmap(50, 50);
+            using (Graphics g = Graphics.FromImage(shown))
+                UI.Raise(box, "OnPaint", new PaintEventArgs(g, box.ClientRectangle));
+            Assert.Equal(Color.Red.ToArgb(), shown.GetPixel(10, 10).ToArgb());
         }
 
         [Fact]
@@ -94,6 +105,11 @@ namespace PersonsDatabase.Tests
             UI.Modal(() => UI.MenuItem(form, "miDeletePhoto").PerformClick(), DialogResult.Yes);
             Assert.Equal("1/1", counter.Text);
             Assert.NotNull(photo.Image);
+
+            File.WriteAllText(file, "no image");
+            string message = UI.Modal(() => UI.Raise(photo, "OnDragDrop", new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy)), DialogResult.OK);
+            Assert.Contains("Could not read file", message);
+            Assert.Equal("1/1", counter.Text);
             form.Dispose();
         }
 
@@ -124,6 +140,14 @@ namespace PersonsDatabase.Tests
             Rectangle name = birthdays.persons[0].rect;
             UI.Raise(view, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, name.X + 2, name.Y + 2, 0));
             Assert.Equal("Lena", UI.Find<TextBox>(form, "tbxFirstName").Text);
+
+            // Every day of the grid holds the most persons a day shows.
+            for (DateTime day = view.StartDate; day <= view.EndDate; day = day.AddDays(1))
+                for (int i = 0; i < MonthView.getMaxPersonsPerDay(); i++)
+                    UI.SavePerson("Many", "Born", day.AddYears(-40));
+            UI.Find<Button>(birthdays, "btnPreviousMonth").PerformClick();
+            UI.Find<Button>(birthdays, "btnNextMonth").PerformClick();
+            Assert.Equal(MonthView.getMaxPersons() - 1, birthdays.persons.TakeWhile(p => p.id != 0).Count());
             birthdays.Dispose();
             form.Dispose();
         }
