@@ -486,7 +486,7 @@ namespace PersonsDatabase
             this.miHelpWebsite.Name = "miHelpWebsite";
             this.miHelpWebsite.Size = new System.Drawing.Size(160, 22);
             this.miHelpWebsite.Text = "Help Website...";
-            this.miHelpWebsite.Click += new System.EventHandler(this.miHelpWbsite_Click);
+            this.miHelpWebsite.Click += new System.EventHandler(this.miHelpWebsite_Click);
             // 
             // toolStripSeparator4
             // 

@@ -89,14 +89,14 @@ namespace PersonsDatabase
 
             _formPersons.StartPosition = FormStartPosition.Manual;
             Point location;
-            int minWidht;
+            int minWidth;
             // Places the list window right against this form's right edge; if 320 pixels no longer
             // fit on the primary screen it is shifted left, e.g. a working width of 1920 with X at
             // 1700 becomes 1600.
             location = new Point(this.Location.X + this.Size.Width, this.Location.Y);
-            minWidht = 320;
-            if (location.X + minWidht > Screen.PrimaryScreen.WorkingArea.Width)
-                location.X = Screen.PrimaryScreen.WorkingArea.Width - minWidht;
+            minWidth = 320;
+            if (location.X + minWidth > Screen.PrimaryScreen.WorkingArea.Width)
+                location.X = Screen.PrimaryScreen.WorkingArea.Width - minWidth;
             _formPersons.Location = location;
 
 
@@ -348,9 +348,9 @@ namespace PersonsDatabase
         /// Shows or hides the death and burial fields together with the check mark of the Death
         /// menu item.
         /// </summary>
-        private void deathSettings(bool Dead)
+        private void deathSettings(bool dead)
         {
-            if (Dead)
+            if (dead)
             {
                 miDeath.Checked = true;
                 tbxDeathDate.Visible = true;
@@ -532,20 +532,20 @@ namespace PersonsDatabase
             if (formCropPhoto.Img != null)
             {
                 MemoryStream ms = new MemoryStream();
-                System.Drawing.Imaging.ImageCodecInfo ImageCodecInfo;
-                System.Drawing.Imaging.Encoder Encoder;
-                System.Drawing.Imaging.EncoderParameter EncoderParameter;
-                System.Drawing.Imaging.EncoderParameters EncoderParameters;
+                System.Drawing.Imaging.ImageCodecInfo imageCodecInfo;
+                System.Drawing.Imaging.Encoder encoder;
+                System.Drawing.Imaging.EncoderParameter encoderParameter;
+                System.Drawing.Imaging.EncoderParameters encoderParameters;
 
-                ImageCodecInfo = GetEncoder(System.Drawing.Imaging.ImageFormat.Jpeg);
-                Encoder = System.Drawing.Imaging.Encoder.Quality;
+                imageCodecInfo = GetEncoder(System.Drawing.Imaging.ImageFormat.Jpeg);
+                encoder = System.Drawing.Imaging.Encoder.Quality;
 
-                EncoderParameters = new System.Drawing.Imaging.EncoderParameters(1);
+                encoderParameters = new System.Drawing.Imaging.EncoderParameters(1);
                 // The cropped image is stored as JPEG at quality 95.
-                EncoderParameter = new System.Drawing.Imaging.EncoderParameter(Encoder, 95L);
-                EncoderParameters.Param[0] = EncoderParameter;
+                encoderParameter = new System.Drawing.Imaging.EncoderParameter(encoder, 95L);
+                encoderParameters.Param[0] = encoderParameter;
 
-                formCropPhoto.Img.Save(ms, ImageCodecInfo, EncoderParameters);
+                formCropPhoto.Img.Save(ms, imageCodecInfo, encoderParameters);
 
                 _person.AddPhoto(ms.ToArray());
                 // Reloads from the person so the photo shown and the counter reflect what was
@@ -645,16 +645,16 @@ namespace PersonsDatabase
             FormBirthdays formBirthdays = new FormBirthdays(this); 
             formBirthdays.StartPosition = FormStartPosition.Manual;
             Point location;
-            int minWidht, minHeith;
+            int minWidth, minHeight;
             // Opens the birthdays window at this form's centre, moved left or up so that an 800 by
             // 560 area still fits inside the primary screen's working area.
             location = new Point(this.Location.X + this.Size.Width / 2 , this.Location.Y + this.Size.Height / 2 );
-            minWidht = 800;
-            minHeith = 560;
-            if (location.X + minWidht > Screen.PrimaryScreen.WorkingArea.Width)
-                location.X = Screen.PrimaryScreen.WorkingArea.Width - minWidht;
-            if (location.Y + minHeith > Screen.PrimaryScreen.WorkingArea.Height)
-                location.Y = Screen.PrimaryScreen.WorkingArea.Height - minHeith;
+            minWidth = 800;
+            minHeight = 560;
+            if (location.X + minWidth > Screen.PrimaryScreen.WorkingArea.Width)
+                location.X = Screen.PrimaryScreen.WorkingArea.Width - minWidth;
+            if (location.Y + minHeight > Screen.PrimaryScreen.WorkingArea.Height)
+                location.Y = Screen.PrimaryScreen.WorkingArea.Height - minHeight;
             formBirthdays.Location = location;
             formBirthdays.Show();
             formBirthdays.BringToFront();
@@ -732,8 +732,7 @@ namespace PersonsDatabase
         /// </summary>
         private void pbxPhoto_DragDrop(object sender, DragEventArgs e)
         {
-            System.Array objData = e.Data.GetData(DataFormats.FileDrop) as System.Array;
-            string[] strData = objData as string[];
+            string[] strData = e.Data.GetData(DataFormats.FileDrop) as string[];
             if (strData == null || strData.Length == 0)
                 return;
 
@@ -756,7 +755,7 @@ namespace PersonsDatabase
 
         }
 
-        private void miHelpWbsite_Click(object sender, EventArgs e)
+        private void miHelpWebsite_Click(object sender, EventArgs e)
         {
             // The assembly version and the current interface language are passed to the help page.
             string helpUrl = "http://www.vendor.example/index.php/personsdatabase/help?version=" + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString() +
