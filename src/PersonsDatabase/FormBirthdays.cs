@@ -24,12 +24,12 @@ namespace PersonsDatabase
             string qr = "select\tPersonId, FirstName, LastName, BirthDate, Familiar from\tpersons ";
             // Dates are compared as month*100+day, so 14 March becomes 314, which orders by month
             // and day regardless of year.
-            int startdes_month_day = startdate.Month * 100 + startdate.Day;
+            int start_date_month_day = startdate.Month * 100 + startdate.Day;
             int end_date_month_day = enddate.Month * 100 + enddate.Day;
 
             // An end key not above the start key means the range wraps past the year end, e.g.
             // 1225 to 0107, so it is split into start..1231 and 101..end.
-            if (end_date_month_day > startdes_month_day)
+            if (end_date_month_day > start_date_month_day)
             {
                 qr += "where\tMonth(BirthDate) * 100 + Day(BirthDate) between @startdateMonthDay and @enddateMonthDay " +
                       "order by Month(BirthDate) * 100 + Day(BirthDate), Familiar";
@@ -47,16 +47,16 @@ namespace PersonsDatabase
             OleDbCommand cmd = new OleDbCommand(qr, db.getConnection());
             // The parameters must be added in the same order as the placeholders appear in the
             // query, because OLE DB binds them by position and ignores their names.
-            if (end_date_month_day > startdes_month_day)
+            if (end_date_month_day > start_date_month_day)
             {
                 // there is only one part of the range
-                cmd.Parameters.AddWithValue("@startdateMonthDay", startdes_month_day);
+                cmd.Parameters.AddWithValue("@startdateMonthDay", start_date_month_day);
                 cmd.Parameters.AddWithValue("@enddateMonthDay", end_date_month_day);
             }
             else
             {
                 // there are two parts of the range
-                cmd.Parameters.AddWithValue("@startdateMonthDay1", startdes_month_day);
+                cmd.Parameters.AddWithValue("@startdateMonthDay1", start_date_month_day);
                 // 1231 and 101 are the last and first month-day keys of a year.
                 cmd.Parameters.AddWithValue("@enddateMonthDay1", 1231);
                 cmd.Parameters.AddWithValue("@startdateMonthDay2", 101);
@@ -76,11 +76,11 @@ namespace PersonsDatabase
                     // Rows arrive sorted by month and day, so a change in either value starts a new
                     // day and resets the per-day counter.
                     if ((newBirthdate.Month != oldBirthdate.Month) ||
-                        (reader.GetDateTime(3).Day != oldBirthdate.Day))
+                        (newBirthdate.Day != oldBirthdate.Day))
                     {
                         // reset counter of birthdays in current day
                         countPerDay = 0;
-                        oldBirthdate = reader.GetDateTime(3);
+                        oldBirthdate = newBirthdate;
                     }
 
                     // Once a day holds maxPersonsPerDay names, later rows for that day are counted but
@@ -91,7 +91,7 @@ namespace PersonsDatabase
                         // if the day buffer is not full read next record to buffer
                         persons[count].id = reader.GetInt32(0);
                         persons[count].name = reader.GetString(1) + " " + reader.GetString(2);
-                        persons[count].birthdate = reader.GetDateTime(3);
+                        persons[count].birthdate = newBirthdate;
                         persons[count].familiar = reader.GetBoolean(4);
                         ++count;
                     }
