@@ -33,7 +33,7 @@ public class ScrollablePictureBox : UserControl
             {
                 // Zoom is a percentage: dividing by 100/zoom scales by zoom/100, so a
                 // 400-pixel-wide image at zoom 50 needs 200 pixels of scroll area.
-                AutoScrollMinSize = new Size((int)(image.Width / (float)(100f / zoom)), (int)(image.Height / (float)(100f / zoom)));
+                AutoScrollMinSize = new Size((int)(image.Width / (100f / zoom)), (int)(image.Height / (100f / zoom)));
                 Invalidate();
             }
         }
@@ -53,7 +53,7 @@ public class ScrollablePictureBox : UserControl
             // AutoScrollPosition is zero or negative, so drawing at it shifts the image left and
             // up as the user scrolls.
             e.Graphics.DrawImage(this.image,
-            new RectangleF(AutoScrollPosition.X, AutoScrollPosition.Y, image.Width / (float)(100f / zoom), image.Height / (float)(100f / zoom)));
+            new RectangleF(AutoScrollPosition.X, AutoScrollPosition.Y, image.Width / (100f / zoom), image.Height / (100f / zoom)));
         }
         base.OnPaint(e);
     }

@@ -230,7 +230,7 @@ namespace EvdaRio
             }
             _startDate = _activeDate.AddDays(-dayOfWeek + 1);
             // The grid always covers 42 days (6 weeks of 7), so the end is the start plus 41 days.
-            _endDate = _startDate.AddDays(7 * 6 - 1);
+            _endDate = _startDate.AddDays(DAYS_X * DAYS_Y - 1);
         }
 
         /// <summary>
@@ -429,7 +429,7 @@ namespace EvdaRio
                 // A resize changes how many rows fit, so every day's scroll position is reset.
                 dayBoxes[i].firstVisibleperson = 0;
 
-                dayBoxes[i].rect.X = (i - (i / 7) * 7) * dayBoxWidth;
+                dayBoxes[i].rect.X = (i % 7) * dayBoxWidth;
                 dayBoxes[i].rect.Y = ((i / 7) * dayBoxHeight) + HEADER1_HEIGHT + HEADER2_HEIGHT;
 
                 if (i < 35)
@@ -441,7 +441,7 @@ namespace EvdaRio
                     dayBoxes[i].rect.Height = lastDayBoxHeight;
                 }
 
-                if ((i - (i / 7) * 7) < 6)
+                if ((i % 7) < 6)
                 {
                     dayBoxes[i].rect.Width = dayBoxWidth;
                 }
@@ -513,9 +513,6 @@ namespace EvdaRio
                 g.DrawLine(_pen, new Point(dayBoxes[currentDayBox].scrollbarUpRect.X + 2, dayBoxes[currentDayBox].scrollbarUpRect.Y + 6), new Point(dayBoxes[currentDayBox].scrollbarUpRect.X + 5, dayBoxes[currentDayBox].scrollbarUpRect.Y + 3));
                 g.DrawLine(_pen, new Point(dayBoxes[currentDayBox].scrollbarUpRect.X + 5, dayBoxes[currentDayBox].scrollbarUpRect.Y + 3), new Point(dayBoxes[currentDayBox].scrollbarUpRect.X + 8, dayBoxes[currentDayBox].scrollbarUpRect.Y + 6));
 
-                dayBoxes[currentDayBox].scrollbarUpRect = dayBoxes[currentDayBox].scrollbarUpRect;
-
-
                 dayBoxes[currentDayBox].scrollbarDownRect.X = dayBoxes[currentDayBox].scrollbarRect.X;
                 dayBoxes[currentDayBox].scrollbarDownRect.Y = dayBoxes[currentDayBox].scrollbarRect.Y + dayBoxes[currentDayBox].scrollbarRect.Height - dayBoxes[currentDayBox].scrollbarRect.Width;
                 dayBoxes[currentDayBox].scrollbarDownRect.Width = dayBoxes[currentDayBox].scrollbarRect.Width;
@@ -533,14 +530,14 @@ namespace EvdaRio
                 float visiblePersonsPx;
                 // The thumb length is proportional to the visible share of the list. For example,
                 // with availablePx 40, 8 persons and 4 visible, it is 4 * 40 / 8 + 1 = 21 pixels.
-                visiblePersonsPx = (float)visible_persons_per_day * ((float)availablePx / (float)dayBoxes[currentDayBox].personsCount) + 1f;
+                visiblePersonsPx = visible_persons_per_day * ((float)availablePx / dayBoxes[currentDayBox].personsCount) + 1f;
 
                 float positionPx;
                 // The thumb offset moves by availablePx / personsCount per hidden person above it.
-                positionPx = (float)dayBoxes[currentDayBox].scrollbarRect.Y + (float)dayBoxes[currentDayBox].scrollbarUpRect.Height + ((float)dayBoxes[currentDayBox].firstVisibleperson * ((float)availablePx / (float)dayBoxes[currentDayBox].personsCount));
+                positionPx = dayBoxes[currentDayBox].scrollbarRect.Y + dayBoxes[currentDayBox].scrollbarUpRect.Height + (dayBoxes[currentDayBox].firstVisibleperson * ((float)availablePx / dayBoxes[currentDayBox].personsCount));
 
-                g.FillRectangle(dayTextBackgroundBrush, (float)(dayBoxes[currentDayBox].scrollbarRect.X + 1), positionPx - 1f, (float)(dayBoxes[currentDayBox].scrollbarRect.Width - 2), visiblePersonsPx);
-                g.DrawRectangle(_pen, (float)dayBoxes[currentDayBox].scrollbarRect.X, positionPx - 1f, (float)(dayBoxes[currentDayBox].scrollbarRect.Width - 1), visiblePersonsPx);
+                g.FillRectangle(dayTextBackgroundBrush, dayBoxes[currentDayBox].scrollbarRect.X + 1, positionPx - 1f, dayBoxes[currentDayBox].scrollbarRect.Width - 2, visiblePersonsPx);
+                g.DrawRectangle(_pen, dayBoxes[currentDayBox].scrollbarRect.X, positionPx - 1f, dayBoxes[currentDayBox].scrollbarRect.Width - 1, visiblePersonsPx);
 
 
             }
